@@ -17,25 +17,19 @@ public class uScriptAct_LookAt : uScriptLogic
 
     public event uScriptEventHandler Finished;
 
-    private readonly List<Transform> turning = new List<Transform>();
-    private readonly List<Quaternion> from = new List<Quaternion>();
-    private readonly List<Quaternion> to = new List<Quaternion>();
+    private readonly List<(Transform transform, Quaternion from, Quaternion to)> turning = new List<(Transform, Quaternion, Quaternion)>();
     private float duration;
     private float elapsed;
 
     public void In(GameObject[] Target, object Focus, float time, LockAxis lockAxis)
     {
         turning.Clear();
-        from.Clear();
-        to.Clear();
         Vector3 focus = ((GameObject) Focus).transform.position;
         foreach (GameObject target in Target.Where(t => t != null))
         {
             Transform transform = target.transform;
             Vector3 direction = Vector3.Normalize(focus - transform.position);
-            turning.Add(transform);
-            from.Add(transform.rotation);
-            to.Add(Quaternion.CreateFromYawPitchRoll(MathF.Atan2(direction.X, direction.Z), -MathF.Asin(direction.Y), 0));
+            turning.Add((transform, transform.rotation, Quaternion.CreateFromYawPitchRoll(MathF.Atan2(direction.X, direction.Z), -MathF.Asin(direction.Y), 0)));
         }
         duration = time;
         elapsed = 0;
@@ -46,9 +40,9 @@ public class uScriptAct_LookAt : uScriptLogic
         if (turning.Count == 0) return;
         elapsed += Time.deltaTime;
         bool done = duration <= 0 || elapsed >= duration;
-        for (int i = 0; i < turning.Count; i++)
+        foreach (var turn in turning)
         {
-            turning[i].rotation = done ? to[i] : Quaternion.Slerp(from[i], to[i], elapsed / duration);
+            turn.transform.rotation = done ? turn.to : Quaternion.Slerp(turn.from, turn.to, elapsed / duration);
         }
         if (!done) return;
         turning.Clear();
