@@ -23,18 +23,18 @@ public class LookAtTarget_orTagObj : uScriptLogic
    /// This is only used when Target is null at start. Its value is passed unchanged to the tag
    /// lookup.
    /// </summary>
-   public System.String TagIfTargetNull = (string) string.Empty;
+   public System.String TagIfTargetNull = string.Empty;
    private UnityEngine.GameObject Target_previous;
    private UnityEngine.GameObject owner_Connection_5 = null;
    private UnityEngine.GameObject owner_Connection_6 = null;
    private System.Single logic_uScriptAct_LookAt_time_0;
    private uScriptAct_LookAt logic_uScriptAct_LookAt_uScriptAct_LookAt_0 = new uScriptAct_LookAt( );
    private UnityEngine.GameObject [] logic_uScriptAct_LookAt_Target_0 = new UnityEngine.GameObject[]{};
-   private System.Object logic_uScriptAct_LookAt_Focus_0 = (string) string.Empty;
+   private System.Object logic_uScriptAct_LookAt_Focus_0 = string.Empty;
    private uScriptAct_LookAt.LockAxis logic_uScriptAct_LookAt_lockAxis_0;
    private bool logic_uScriptAct_LookAt_Out_0 = true;
    private uScriptAct_GetGameObjectsByTag logic_uScriptAct_GetGameObjectsByTag_uScriptAct_GetGameObjectsByTag_2 = new uScriptAct_GetGameObjectsByTag( );
-   private System.String logic_uScriptAct_GetGameObjectsByTag_Tag_2 = (string) string.Empty;
+   private System.String logic_uScriptAct_GetGameObjectsByTag_Tag_2 = string.Empty;
    private UnityEngine.GameObject logic_uScriptAct_GetGameObjectsByTag_FirstGameObject_2;
    private UnityEngine.GameObject [] logic_uScriptAct_GetGameObjectsByTag_GameObjects_2;
    private System.Int32 logic_uScriptAct_GetGameObjectsByTag_GameObjectCount_2;
@@ -167,7 +167,7 @@ public class LookAtTarget_orTagObj : uScriptLogic
 
    private void Relay_In_2()
    {
-      logic_uScriptAct_GetGameObjectsByTag_Tag_2 = (System.String) TagIfTargetNull;
+      logic_uScriptAct_GetGameObjectsByTag_Tag_2 = TagIfTargetNull;
       logic_uScriptAct_GetGameObjectsByTag_uScriptAct_GetGameObjectsByTag_2.In(logic_uScriptAct_GetGameObjectsByTag_Tag_2, out logic_uScriptAct_GetGameObjectsByTag_FirstGameObject_2, out logic_uScriptAct_GetGameObjectsByTag_GameObjects_2, out logic_uScriptAct_GetGameObjectsByTag_GameObjectCount_2);
       // This overwrites the public Target with the first object carrying the tag. If nothing is
       // found it becomes null and the look-at below is skipped. A later run then sees a set Target

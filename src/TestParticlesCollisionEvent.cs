@@ -14,7 +14,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
     private System.Int32 local_11_System_Int32;
     public System.Int32 health = 100;
     private UnityEngine.GameObject local_5_UnityEngine_GameObject_previous = null;
-    private System.Boolean local_16_System_Boolean = (bool)true;
+    private System.Boolean local_16_System_Boolean = true;
     private UnityEngine.GameObject local_5_UnityEngine_GameObject = null;
     public UnityEngine.GameObject Particle_System;
     private UnityEngine.GameObject Particle_System_previous = null;
@@ -22,40 +22,40 @@ public class TestParticlesCollisionEvent : uScriptLogic
     //pointer to script instanced logic
     private uScriptAct_RemoveMaterial logic_uScriptAct_RemoveMaterial_uScriptAct_RemoveMaterial_8 = new uScriptAct_RemoveMaterial( );
     private UnityEngine.GameObject[] logic_uScriptAct_RemoveMaterial_Target_8 = new UnityEngine.GameObject[] {};
-    private System.Int32 logic_uScriptAct_RemoveMaterial_materialIndex_8 = (int)0;
+    private System.Int32 logic_uScriptAct_RemoveMaterial_materialIndex_8 = 0;
     private System.Boolean logic_uScriptAct_RemoveMaterial_Out_8 = true;
     private uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_9 = new uScriptAct_Delay( );
     /// <summary>
     /// This is the flash length passed to the delay node, 0.1.
     /// </summary>
-    private System.Single logic_uScriptAct_Delay_Duration_9 = (float)0.1;
-    private System.Boolean logic_uScriptAct_Delay_SingleFrame_9 = (bool)true;
-    private System.Boolean logic_uScriptAct_Delay_Immediate_9 = (bool)true;
-    private System.Boolean logic_uScriptAct_Delay_DrivenDelay_9 = (bool)false;
-    private System.Boolean logic_uScriptAct_Delay_AfterDelay_9 = (bool)true;
-    private System.Boolean logic_uScriptAct_Delay_Stopped_9 = (bool)true;
+    private System.Single logic_uScriptAct_Delay_Duration_9 = 0.1f;
+    private System.Boolean logic_uScriptAct_Delay_SingleFrame_9 = true;
+    private System.Boolean logic_uScriptAct_Delay_Immediate_9 = true;
+    private System.Boolean logic_uScriptAct_Delay_DrivenDelay_9 = false;
+    private System.Boolean logic_uScriptAct_Delay_AfterDelay_9 = true;
+    private System.Boolean logic_uScriptAct_Delay_Stopped_9 = true;
     private uScriptAct_AddMaterial logic_uScriptAct_AddMaterial_uScriptAct_AddMaterial_10 = new uScriptAct_AddMaterial( );
     private UnityEngine.GameObject[] logic_uScriptAct_AddMaterial_Target_10 = new UnityEngine.GameObject[] {};
     private UnityEngine.Material[] logic_uScriptAct_AddMaterial_materialName_10 = new UnityEngine.Material[] {};
-    private System.Int32 logic_uScriptAct_AddMaterial_materialIndex_10 = (int)0;
+    private System.Int32 logic_uScriptAct_AddMaterial_materialIndex_10 = 0;
     private System.Boolean logic_uScriptAct_AddMaterial_Out_10 = true;
     private uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_15 = new uScriptAct_SetBool( );
-    private System.Boolean logic_uScriptAct_SetBool_Target_15 = (bool)new System.Boolean();
+    private System.Boolean logic_uScriptAct_SetBool_Target_15 = new System.Boolean();
     private System.Boolean logic_uScriptAct_SetBool_Out_15 = true;
-    private System.Boolean logic_uScriptAct_SetBool_SetTrue_15 = (bool)true;
-    private System.Boolean logic_uScriptAct_SetBool_SetFalse_15 = (bool)true;
+    private System.Boolean logic_uScriptAct_SetBool_SetTrue_15 = true;
+    private System.Boolean logic_uScriptAct_SetBool_SetFalse_15 = true;
     private uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_17 = new uScriptCon_CompareBool( );
-    private System.Boolean logic_uScriptCon_CompareBool_Bool_17 = (bool)false;
-    private System.Boolean logic_uScriptCon_CompareBool_True_17 = (bool)true;
-    private System.Boolean logic_uScriptCon_CompareBool_False_17 = (bool)true;
+    private System.Boolean logic_uScriptCon_CompareBool_Bool_17 = false;
+    private System.Boolean logic_uScriptCon_CompareBool_True_17 = true;
+    private System.Boolean logic_uScriptCon_CompareBool_False_17 = true;
     private uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_18 = new uScriptAct_SetBool( );
-    private System.Boolean logic_uScriptAct_SetBool_Target_18 = (bool)new System.Boolean();
+    private System.Boolean logic_uScriptAct_SetBool_Target_18 = new System.Boolean();
     private System.Boolean logic_uScriptAct_SetBool_Out_18 = true;
-    private System.Boolean logic_uScriptAct_SetBool_SetTrue_18 = (bool)true;
-    private System.Boolean logic_uScriptAct_SetBool_SetFalse_18 = (bool)true;
+    private System.Boolean logic_uScriptAct_SetBool_SetTrue_18 = true;
+    private System.Boolean logic_uScriptAct_SetBool_SetFalse_18 = true;
     private uScriptAct_SubtractInt logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_36 = new uScriptAct_SubtractInt( );
     private System.Int32 logic_uScriptAct_SubtractInt_A_36 = new System.Int32();
-    private System.Int32 logic_uScriptAct_SubtractInt_B_36 = (int)0;
+    private System.Int32 logic_uScriptAct_SubtractInt_B_36 = 0;
     private System.Int32 logic_uScriptAct_SubtractInt_IntResult_36 = new System.Int32();
     private System.Single logic_uScriptAct_SubtractInt_FloatResult_36 = new System.Single();
     private System.Boolean logic_uScriptAct_SubtractInt_Out_36 = true;
@@ -284,7 +284,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         logic_uScriptAct_RemoveMaterial_Target_8 = local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_5.ToArray();
         // This uses the index stored by the most recent Relay_In_10. Because the gate allows only
         // one flash at a time, it still refers to the slot that flash added.
-        logic_uScriptAct_RemoveMaterial_materialIndex_8 = (int)(((System.Int32)local_11_System_Int32));
+        logic_uScriptAct_RemoveMaterial_materialIndex_8 = local_11_System_Int32;
         logic_uScriptAct_RemoveMaterial_uScriptAct_RemoveMaterial_8.In(logic_uScriptAct_RemoveMaterial_Target_8, logic_uScriptAct_RemoveMaterial_materialIndex_8);
          
         
@@ -399,7 +399,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         local_3_System_Int32 = logic_uScriptAct_AddMaterial_materialIndex_10;
         // This keeps the slot index that AddMaterial reports so RemoveMaterial later takes out the
         // same slot rather than index 0.
-        local_11_System_Int32= (int)(((System.Int32)local_3_System_Int32));
+        local_11_System_Int32= local_3_System_Int32;
         
          
         
@@ -522,7 +522,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         // The subtraction always comes first, so every hit counts even while the flash gate is
         // closed. For example, 100 minus a Damage of 10 gives 90.
-        logic_uScriptAct_SubtractInt_A_36 = System.Convert.ToInt32(health);
+        logic_uScriptAct_SubtractInt_A_36 = health;
         // This returns 0 when the colliding object has no Varaebles component. For example, health
         // 100 stays 100, but the flash still runs.
         logic_uScriptAct_SubtractInt_B_36 = property_Damage_Detox_ScriptEditor_Parameter_Damage_34_Get_Refresh();
