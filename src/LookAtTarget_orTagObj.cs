@@ -177,10 +177,9 @@ public class LookAtTarget_orTagObj : uScriptLogic
       {
          Target_previous = Target;
       }
-      bool test_0 = logic_uScriptAct_GetGameObjectsByTag_uScriptAct_GetGameObjectsByTag_2.GameObjectsFound;
       // The look-at runs only when the lookup found at least one object. An empty or unmatched tag
       // leaves the owner unturned.
-      if (test_0 == true)
+      if (logic_uScriptAct_GetGameObjectsByTag_uScriptAct_GetGameObjectsByTag_2.GameObjectsFound)
       {
          Relay_In_0();
       }
@@ -208,13 +207,11 @@ public class LookAtTarget_orTagObj : uScriptLogic
       // lookup and a set Target goes straight to the look-at. The two flags are tested separately,
       // so the branches do not exclude each other.
       logic_uScriptCon_IsNull_uScriptCon_IsNull_3.In(logic_uScriptCon_IsNull_Target_3);
-      bool test_3 = logic_uScriptCon_IsNull_uScriptCon_IsNull_3.IsNull;
-      bool test_4 = logic_uScriptCon_IsNull_uScriptCon_IsNull_3.IsNotNull;
-      if (test_3 == true)
+      if (logic_uScriptCon_IsNull_uScriptCon_IsNull_3.IsNull)
       {
          Relay_In_2();
       }
-      if (test_4 == true)
+      if (logic_uScriptCon_IsNull_uScriptCon_IsNull_3.IsNotNull)
       {
          Relay_In_0();
       }

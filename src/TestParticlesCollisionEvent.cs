@@ -290,8 +290,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         {
-            bool test = logic_uScriptAct_RemoveMaterial_uScriptAct_RemoveMaterial_8.Out;
-            if(test == true)
+            if(logic_uScriptAct_RemoveMaterial_uScriptAct_RemoveMaterial_8.Out)
             { 
                 // The gate reopens only when RemoveMaterial reports Out as true.
                 Relay_True_15();
@@ -319,8 +318,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         {
-            bool test = logic_uScriptAct_Delay_uScriptAct_Delay_9.AfterDelay;
-            if(test == true)
+            if(logic_uScriptAct_Delay_uScriptAct_Delay_9.AfterDelay)
             { 
                 Relay_In_8();
             }
@@ -345,8 +343,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         {
-            bool test = logic_uScriptAct_Delay_uScriptAct_Delay_9.AfterDelay;
-            if(test == true)
+            if(logic_uScriptAct_Delay_uScriptAct_Delay_9.AfterDelay)
             { 
                 Relay_In_8();
             }
@@ -391,15 +388,12 @@ public class TestParticlesCollisionEvent : uScriptLogic
         // DMG is the only material added. If it is unset in the Inspector, a null goes into the
         // array.
         local_4_UnityEngine_Material_List_uScriptAct_CreateList_Item_4.Add(DMG);
-        System.Int32 local_3_System_Int32 = new System.Int32();
-        
         logic_uScriptAct_AddMaterial_Target_10 = local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_9.ToArray();
         logic_uScriptAct_AddMaterial_materialName_10 = local_4_UnityEngine_Material_List_uScriptAct_CreateList_Item_4.ToArray();
         logic_uScriptAct_AddMaterial_uScriptAct_AddMaterial_10.In(logic_uScriptAct_AddMaterial_Target_10, logic_uScriptAct_AddMaterial_materialName_10, out logic_uScriptAct_AddMaterial_materialIndex_10);
-        local_3_System_Int32 = logic_uScriptAct_AddMaterial_materialIndex_10;
         // This keeps the slot index that AddMaterial reports so RemoveMaterial later takes out the
         // same slot rather than index 0.
-        local_11_System_Int32= local_3_System_Int32;
+        local_11_System_Int32= logic_uScriptAct_AddMaterial_materialIndex_10;
         
          
         
@@ -408,8 +402,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         {
-            bool test = logic_uScriptAct_AddMaterial_uScriptAct_AddMaterial_10.Out;
-            if(test == true)
+            if(logic_uScriptAct_AddMaterial_uScriptAct_AddMaterial_10.Out)
             { 
                 Relay_In_9();
             }
@@ -461,8 +454,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         logic_uScriptCon_CompareBool_uScriptCon_CompareBool_17.In(logic_uScriptCon_CompareBool_Bool_17);
         {
-            bool test = logic_uScriptCon_CompareBool_uScriptCon_CompareBool_17.True;
-            if(test == true)
+            if(logic_uScriptCon_CompareBool_uScriptCon_CompareBool_17.True)
             { 
                 // Only the true branch is wired. While a flash is running, the chain stops here
                 // after the health change.
@@ -485,8 +477,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
          
         
         {
-            bool test = logic_uScriptAct_SetBool_uScriptAct_SetBool_18.Out;
-            if(test == true)
+            if(logic_uScriptAct_SetBool_uScriptAct_SetBool_18.Out)
             { 
                 Relay_In_10();
             }
@@ -507,8 +498,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
          
         
         {
-            bool test = logic_uScriptAct_SetBool_uScriptAct_SetBool_18.Out;
-            if(test == true)
+            if(logic_uScriptAct_SetBool_uScriptAct_SetBool_18.Out)
             { 
                 Relay_In_10();
             }
@@ -534,8 +524,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
          
         
         {
-            bool test = logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_36.Out;
-            if(test == true)
+            if(logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_36.Out)
             { 
                 Relay_In_17();
             }
