@@ -11,11 +11,11 @@ public class TestParticlesCollisionEvent : uScriptLogic
     
     private bool m_RegisteredForEvents = false;
     public Material DMG;
-    private System.Int32 local_11_System_Int32;
+    private System.Int32 dmgMaterialIndex;
     public System.Int32 health = 100;
-    private UnityEngine.GameObject local_5_UnityEngine_GameObject_previous = null;
-    private System.Boolean local_16_System_Boolean = true;
-    private UnityEngine.GameObject local_5_UnityEngine_GameObject = null;
+    private UnityEngine.GameObject sphere_previous = null;
+    private System.Boolean flashReady = true;
+    private UnityEngine.GameObject sphere = null;
     public UnityEngine.GameObject Particle_System;
     private UnityEngine.GameObject Particle_System_previous = null;
     
@@ -97,22 +97,22 @@ public class TestParticlesCollisionEvent : uScriptLogic
         // The sphere is only ever looked up here. OnEnable runs before Start, so on the first
         // enable this field is still null and nothing is subscribed. The subscription happens when
         // Start calls this method.
-        if (null == local_5_UnityEngine_GameObject || m_RegisteredForEvents == false) { local_5_UnityEngine_GameObject = UnityEngine.GameObject.Find("Sphere"); }
-        if( local_5_UnityEngine_GameObject_previous != local_5_UnityEngine_GameObject || m_RegisteredForEvents == false) {
+        if (null == sphere || m_RegisteredForEvents == false) { sphere = UnityEngine.GameObject.Find("Sphere"); }
+        if( sphere_previous != sphere || m_RegisteredForEvents == false) {
             // The handler is removed from the old object before it is added to the new one. This
             // stops the same handler from running twice per collision after a swap. Removing with
             // a new delegate works because delegates compare by target and method.
-            if (null != local_5_UnityEngine_GameObject_previous) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject_previous.GetComponent<uScript_Particle>();
+            if (null != sphere_previous) {
+                uScript_Particle instance = sphere_previous.GetComponent<uScript_Particle>();
                 if( null != instance ) { instance.Collision -= new uScript_Particle.uScriptEventHandler(Instance_Collision_0); }
             }
-            local_5_UnityEngine_GameObject_previous = local_5_UnityEngine_GameObject;
-            if (null != local_5_UnityEngine_GameObject) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject.GetComponent<uScript_Particle>();
+            sphere_previous = sphere;
+            if (null != sphere) {
+                uScript_Particle instance = sphere.GetComponent<uScript_Particle>();
                 // A uScript_Particle component is added when missing, so the sphere always gets a
                 // source for Collision events.
                 if (null == instance) {
-                    instance = local_5_UnityEngine_GameObject.AddComponent<uScript_Particle>();
+                    instance = sphere.AddComponent<uScript_Particle>();
                 }
                 if( null != instance ) {
                     instance.Collision += new uScript_Particle.uScriptEventHandler(Instance_Collision_0);
@@ -133,16 +133,16 @@ public class TestParticlesCollisionEvent : uScriptLogic
         if( Particle_System_previous != Particle_System || m_RegisteredForEvents == false) {
             Particle_System_previous = Particle_System;
         }
-        if( local_5_UnityEngine_GameObject_previous != local_5_UnityEngine_GameObject || m_RegisteredForEvents == false) {
-            if (null != local_5_UnityEngine_GameObject_previous) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject_previous.GetComponent<uScript_Particle>();
+        if( sphere_previous != sphere || m_RegisteredForEvents == false) {
+            if (null != sphere_previous) {
+                uScript_Particle instance = sphere_previous.GetComponent<uScript_Particle>();
                 if( null != instance ) { instance.Collision -= new uScript_Particle.uScriptEventHandler(Instance_Collision_0); }
             }
-            local_5_UnityEngine_GameObject_previous = local_5_UnityEngine_GameObject;
-            if (null != local_5_UnityEngine_GameObject) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject.GetComponent<uScript_Particle>();
+            sphere_previous = sphere;
+            if (null != sphere) {
+                uScript_Particle instance = sphere.GetComponent<uScript_Particle>();
                 if (null == instance) {
-                    instance = local_5_UnityEngine_GameObject.AddComponent<uScript_Particle>();
+                    instance = sphere.AddComponent<uScript_Particle>();
                 }
                 if( null != instance ) {
                     instance.Collision += new uScript_Particle.uScriptEventHandler(Instance_Collision_0);
@@ -161,8 +161,8 @@ public class TestParticlesCollisionEvent : uScriptLogic
     {
         // This only unsubscribes. The _previous fields keep their values, and OnDisable clears
         // m_RegisteredForEvents, which makes the next enable subscribe again.
-        if (null != local_5_UnityEngine_GameObject) {
-            uScript_Particle instance = local_5_UnityEngine_GameObject.GetComponent<uScript_Particle>();
+        if (null != sphere) {
+            uScript_Particle instance = sphere.GetComponent<uScript_Particle>();
             if( null != instance ) { instance.Collision -= new uScript_Particle.uScriptEventHandler(Instance_Collision_0); }
         }
     }
@@ -258,16 +258,16 @@ public class TestParticlesCollisionEvent : uScriptLogic
         System.Collections.Generic.List<UnityEngine.GameObject> local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_5 = new System.Collections.Generic.List<UnityEngine.GameObject>();
         // This is the same re-subscribe step used in SyncUnityHooks. It runs here in case the
         // sphere field changed or the hooks were dropped since the last event.
-        if( local_5_UnityEngine_GameObject_previous != local_5_UnityEngine_GameObject || m_RegisteredForEvents == false) {
-            if (null != local_5_UnityEngine_GameObject_previous) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject_previous.GetComponent<uScript_Particle>();
+        if( sphere_previous != sphere || m_RegisteredForEvents == false) {
+            if (null != sphere_previous) {
+                uScript_Particle instance = sphere_previous.GetComponent<uScript_Particle>();
                 if( null != instance ) { instance.Collision -= new uScript_Particle.uScriptEventHandler(Instance_Collision_0); }
             }
-            local_5_UnityEngine_GameObject_previous = local_5_UnityEngine_GameObject;
-            if (null != local_5_UnityEngine_GameObject) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject.GetComponent<uScript_Particle>();
+            sphere_previous = sphere;
+            if (null != sphere) {
+                uScript_Particle instance = sphere.GetComponent<uScript_Particle>();
                 if (null == instance) {
-                    instance = local_5_UnityEngine_GameObject.AddComponent<uScript_Particle>();
+                    instance = sphere.AddComponent<uScript_Particle>();
                 }
                 if( null != instance ) {
                     instance.Collision += new uScript_Particle.uScriptEventHandler(Instance_Collision_0);
@@ -276,7 +276,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         }
         // The target list always has exactly one entry, the sphere, which may be null if no object
         // named "Sphere" exists.
-        local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_5.Add(local_5_UnityEngine_GameObject);
+        local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_5.Add(sphere);
         
         
         
@@ -284,7 +284,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         logic_uScriptAct_RemoveMaterial_Target_8 = local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_5.ToArray();
         // This uses the index stored by the most recent Relay_In_10. Because the gate allows only
         // one flash at a time, it still refers to the slot that flash added.
-        logic_uScriptAct_RemoveMaterial_materialIndex_8 = local_11_System_Int32;
+        logic_uScriptAct_RemoveMaterial_materialIndex_8 = dmgMaterialIndex;
         logic_uScriptAct_RemoveMaterial_uScriptAct_RemoveMaterial_8.In(logic_uScriptAct_RemoveMaterial_Target_8, logic_uScriptAct_RemoveMaterial_materialIndex_8);
          
         
@@ -367,23 +367,23 @@ public class TestParticlesCollisionEvent : uScriptLogic
     void Relay_In_10() {
         
         System.Collections.Generic.List<UnityEngine.GameObject> local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_9 = new System.Collections.Generic.List<UnityEngine.GameObject>();
-        if( local_5_UnityEngine_GameObject_previous != local_5_UnityEngine_GameObject || m_RegisteredForEvents == false) {
-            if (null != local_5_UnityEngine_GameObject_previous) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject_previous.GetComponent<uScript_Particle>();
+        if( sphere_previous != sphere || m_RegisteredForEvents == false) {
+            if (null != sphere_previous) {
+                uScript_Particle instance = sphere_previous.GetComponent<uScript_Particle>();
                 if( null != instance ) { instance.Collision -= new uScript_Particle.uScriptEventHandler(Instance_Collision_0); }
             }
-            local_5_UnityEngine_GameObject_previous = local_5_UnityEngine_GameObject;
-            if (null != local_5_UnityEngine_GameObject) {
-                uScript_Particle instance = local_5_UnityEngine_GameObject.GetComponent<uScript_Particle>();
+            sphere_previous = sphere;
+            if (null != sphere) {
+                uScript_Particle instance = sphere.GetComponent<uScript_Particle>();
                 if (null == instance) {
-                    instance = local_5_UnityEngine_GameObject.AddComponent<uScript_Particle>();
+                    instance = sphere.AddComponent<uScript_Particle>();
                 }
                 if( null != instance ) {
                     instance.Collision += new uScript_Particle.uScriptEventHandler(Instance_Collision_0);
                 }
             }
         }
-        local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_9.Add(local_5_UnityEngine_GameObject);
+        local_4_UnityEngine_GameObject_List_uScriptAct_CreateList_Item_9.Add(sphere);
         System.Collections.Generic.List<UnityEngine.Material> local_4_UnityEngine_Material_List_uScriptAct_CreateList_Item_4 = new System.Collections.Generic.List<UnityEngine.Material>();
         // DMG is the only material added. If it is unset in the Inspector, a null goes into the
         // array.
@@ -393,7 +393,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         logic_uScriptAct_AddMaterial_uScriptAct_AddMaterial_10.In(logic_uScriptAct_AddMaterial_Target_10, logic_uScriptAct_AddMaterial_materialName_10, out logic_uScriptAct_AddMaterial_materialIndex_10);
         // This keeps the slot index that AddMaterial reports so RemoveMaterial later takes out the
         // same slot rather than index 0.
-        local_11_System_Int32= logic_uScriptAct_AddMaterial_materialIndex_10;
+        dmgMaterialIndex= logic_uScriptAct_AddMaterial_materialIndex_10;
         
          
         
@@ -420,7 +420,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         // This runs only after the material has been removed, so the next hit can start a new
         // flash.
         logic_uScriptAct_SetBool_uScriptAct_SetBool_15.True( out logic_uScriptAct_SetBool_Target_15);
-        local_16_System_Boolean = logic_uScriptAct_SetBool_Target_15;
+        flashReady = logic_uScriptAct_SetBool_Target_15;
         
          
         
@@ -435,7 +435,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         logic_uScriptAct_SetBool_uScriptAct_SetBool_15.False( out logic_uScriptAct_SetBool_Target_15);
-        local_16_System_Boolean = logic_uScriptAct_SetBool_Target_15;
+        flashReady = logic_uScriptAct_SetBool_Target_15;
         
          
         
@@ -447,10 +447,10 @@ public class TestParticlesCollisionEvent : uScriptLogic
     void Relay_In_17() {
         
          
-        // local_16_System_Boolean starts true and acts as a gate. A hit while it is true clears it
+        // flashReady starts true and acts as a gate. A hit while it is true clears it
         // and starts the flash. Hits that arrive before Relay_True_15 sets it again still lower
         // health, but they add no second material.
-        logic_uScriptCon_CompareBool_Bool_17 = local_16_System_Boolean;
+        logic_uScriptCon_CompareBool_Bool_17 = flashReady;
         
         logic_uScriptCon_CompareBool_uScriptCon_CompareBool_17.In(logic_uScriptCon_CompareBool_Bool_17);
         {
@@ -472,7 +472,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         logic_uScriptAct_SetBool_uScriptAct_SetBool_18.True( out logic_uScriptAct_SetBool_Target_18);
-        local_16_System_Boolean = logic_uScriptAct_SetBool_Target_18;
+        flashReady = logic_uScriptAct_SetBool_Target_18;
         
          
         
@@ -493,7 +493,7 @@ public class TestParticlesCollisionEvent : uScriptLogic
         
         
         logic_uScriptAct_SetBool_uScriptAct_SetBool_18.False( out logic_uScriptAct_SetBool_Target_18);
-        local_16_System_Boolean = logic_uScriptAct_SetBool_Target_18;
+        flashReady = logic_uScriptAct_SetBool_Target_18;
         
          
         
