@@ -189,8 +189,8 @@ public class TestParticlesCollisionEvent : uScriptLogic
      
     public void Start() {
         SyncUnityHooks();
-        // The flag is set only after syncing, so the sync above still sees false and forces a
-        // fresh lookup and subscription.
+        // OnEnable has already set the flag, so the sync above looks up only the fields that are
+        // still empty and subscribes to the sphere it finds.
         m_RegisteredForEvents = true;
     }
     
