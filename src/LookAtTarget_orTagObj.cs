@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Object=UnityEngine.Object;
 
 [System.Serializable]
-[FriendlyNameAttribute("Untitled", "")]
+[FriendlyName("Untitled", "")]
 [NodePath("Graphs")]
 
 public class LookAtTarget_orTagObj : uScriptLogic
